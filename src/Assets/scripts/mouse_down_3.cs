@@ -1,0 +1,401 @@
+using System;
+using UnityEngine;
+using UnityEngine.Advertisements;
+using evsanor_namespace;
+using UnityEngine.SceneManagement;
+
+public class mouse_down_3 : MonoBehaviour
+{
+    public event Action ActionDownEvent;
+    public event Action ActionMoveEvent;
+    public event Action ActionUpEvent;
+    private Vector3 screenPoint;
+    private Vector3 offset;
+
+    void OnMouseDown()
+    {
+        Debug.Log("mouse down");
+        GameManager.Instance.is_old_position = gameObject.transform.position;
+        offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
+        Cursor.visible = true;
+
+        if (ActionDownEvent != null)
+        {
+            ActionDownEvent();
+        }
+
+        if (transform.name == "triangle (0)")
+        {
+            if (cutting_scene_3.count == 1)
+            {
+                Config.animation_bool("hand", true);
+
+                Config.sprite_renderer_bool("hand", true);
+                for (int i = 1; i < 7; i++)
+                {
+                    GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
+                }
+
+            }
+            else if (cutting_scene_3.count == 2)
+            {
+                for (int i = 0; i < 6; i++)
+                {
+                    GameObject.Find("2_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
+                }
+            }
+            else if (cutting_scene_3.count == 3)
+            {
+                for (int i = 1; i < 7; i++)
+                {
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
+                    GameObject.Find("line3_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
+                }
+            }
+            else if (cutting_scene_3.count == 4)
+            {
+                for (int i = 0; i < 6; i++)
+                {
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
+                    GameObject.Find("4_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
+                }
+                for (int i = 1; i < 7; i++)
+                {
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
+                    GameObject.Find("line4_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
+                }
+
+            }
+            else if (cutting_scene_3.count == 5)
+            {
+                for (int i = 1; i < 7; i++)
+                {
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
+                    GameObject.Find("line4_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
+                }
+
+            }
+            else if (cutting_scene_3.count == 6)
+            {
+                for (int i = 1; i < 7; i++)
+                {
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
+                    GameObject.Find("line4_0" + i + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
+                }
+            }
+            Config.btn_bool("seezer", true);
+        }
+
+        if (transform.name == "triangle (1)")
+        {
+            if (cutting_scene_3.count == 1)
+            {
+
+                for (int i = 1; i < 7; i++)
+                {
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[4];
+                    GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[4];
+                }
+
+            }
+            else if (cutting_scene_3.count == 2)
+            {
+                for (int i = 0; i < 6; i++)
+                {
+                    GameObject.Find("2_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[4];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[4];
+                }
+            }
+            else if (cutting_scene_3.count == 3)
+            {
+                for (int i = 1; i < 7; i++)
+                {
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[4];
+                    GameObject.Find("line3_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[4];
+                }
+            }
+            else if (cutting_scene_3.count == 4)
+            {
+                for (int i = 0; i < 6; i++)
+                {
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[4];
+                    GameObject.Find("4_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[4];
+                }
+
+            }
+            else if (cutting_scene_3.count == 5)
+            {
+                for (int i = 1; i < 7; i++)
+                {
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[4];
+                    GameObject.Find("line4_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[4];
+                }
+
+            }
+            else if (cutting_scene_3.count == 6)
+            {
+                for (int i = 1; i < 7; i++)
+                {
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[4];
+                    GameObject.Find("line4_0" + i + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[4];
+                }
+            }
+            Config.animation_bool("hand", true);
+
+            Config.sprite_renderer_bool("hand", true);
+            Config.btn_bool("seezer", true);
+        }
+
+        if (transform.name == "triangle (2)")
+        {
+            if (cutting_scene_3.count == 1)
+            {
+                Config.animation_bool("hand", true);
+
+                Config.sprite_renderer_bool("hand", true);
+                for (int i = 1; i < 7; i++)
+                {
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[3];
+                    GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[3];
+                }
+
+            }
+            else if (cutting_scene_3.count == 2)
+            {
+                for (int i = 0; i < 6; i++)
+                {
+                    GameObject.Find("2_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[3];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[3];
+                }
+            }
+            else if (cutting_scene_3.count == 3)
+            {
+                for (int i = 1; i < 7; i++)
+                {
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[3];
+                    GameObject.Find("line3_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[3];
+                }
+
+            }
+            else if (cutting_scene_3.count == 4)
+            {
+                for (int i = 0; i < 6; i++)
+                {
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[3];
+                    GameObject.Find("4_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[3];
+                }
+
+            }
+            else if (cutting_scene_3.count == 5)
+            {
+                for (int i = 1; i < 7; i++)
+                {
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[3];
+                    GameObject.Find("line4_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[3];
+                }
+            }
+            else if (cutting_scene_3.count == 6)
+            {
+                for (int i = 1; i < 7; i++)
+                {
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[3];
+                    GameObject.Find("line4_0" + i + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[3];
+                }
+            }
+
+            Config.btn_bool("seezer", true);
+        }
+
+        if (transform.name == "triangle (3)")
+        {
+            if (cutting_scene_3.count == 1)
+            {
+                Config.animation_bool("hand", true);
+
+                Config.sprite_renderer_bool("hand", true);
+                for (int i = 1; i < 7; i++)
+                {
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[0];
+                    GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[0];
+                }
+
+            }
+            else if (cutting_scene_3.count == 2)
+            {
+                for (int i = 0; i < 6; i++)
+                {
+                    GameObject.Find("2_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[0];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[0];
+                }
+            }
+            else if (cutting_scene_3.count == 3)
+            {
+                for (int i = 1; i < 7; i++)
+                {
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[0];
+                    GameObject.Find("line3_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[0];
+                }
+            }
+            else if (cutting_scene_3.count == 4)
+            {
+                for (int i = 0; i < 6; i++)
+                {
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[0];
+                    GameObject.Find("4_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[0];
+                }
+
+            }
+            else if (cutting_scene_3.count == 5)
+            {
+                for (int i = 1; i < 7; i++)
+                {
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[0];
+                    GameObject.Find("line4_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[0];
+                }
+
+            }
+            else if (cutting_scene_3.count == 6)
+            {
+                for (int i = 1; i < 7; i++)
+                {
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[0];
+                    GameObject.Find("line4_0" + i + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[0];
+                }
+            }
+            Config.btn_bool("seezer", true);
+        }
+
+        if (transform.name == "triangle (4)")
+        {
+            if (cutting_scene_3.count == 1)
+            {
+                Config.animation_bool("hand", true);
+
+                Config.sprite_renderer_bool("hand", true);
+                for (int i = 1; i < 7; i++)
+                {
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[1];
+                    GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[1];
+                }
+
+            }
+            else if (cutting_scene_3.count == 2)
+            {
+                for (int i = 0; i < 6; i++)
+                {
+                    GameObject.Find("2_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[1];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[1];
+                }
+            }
+            else if (cutting_scene_3.count == 3)
+            {
+                for (int i = 1; i < 7; i++)
+                {
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[1];
+                    GameObject.Find("line3_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[1];
+                }
+            }
+            else if (cutting_scene_3.count == 4)
+            {
+                for (int i = 0; i < 6; i++)
+                {
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[1];
+                    GameObject.Find("4_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[1];
+                }
+            }
+            else if (cutting_scene_3.count == 5)
+            {
+                for (int i = 1; i < 7; i++)
+                {
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[1];
+                    GameObject.Find("line4_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[1];
+                }
+            }
+            else if (cutting_scene_3.count == 6)
+            {
+                for (int i = 1; i < 7; i++)
+                {
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[1];
+                    GameObject.Find("line4_0" + i + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[1];
+                }
+            }
+            Config.btn_bool("seezer", true);
+        }
+
+        if (transform.name == "triangle (5)")
+        {
+            if (cutting_scene_3.count == 1)
+            {
+                Config.animation_bool("hand", true);
+
+                Config.sprite_renderer_bool("hand", true);
+                for (int i = 1; i < 7; i++)
+                {
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[2];
+                    GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[2];
+                }
+
+            }
+            else if (cutting_scene_3.count == 2)
+            {
+                for (int i = 0; i < 6; i++)
+                {
+                    GameObject.Find("2_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[2];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[2];
+                }
+            }
+            else if (cutting_scene_3.count == 3)
+            {
+                for (int i = 1; i < 7; i++)
+                {
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[2];
+                    GameObject.Find("line3_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[2];
+                }
+
+            }
+            else if (cutting_scene_3.count == 4)
+            {
+                for (int i = 0; i < 6; i++)
+                {
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[2];
+                    GameObject.Find("4_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[2];
+                }
+
+            }
+            else if (cutting_scene_3.count == 5)
+            {
+                for (int i = 1; i < 7; i++)
+                {
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[2];
+                    GameObject.Find("line4_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[2];
+                }
+
+            }
+            else if (cutting_scene_3.count == 6)
+            {
+                for (int i = 1; i < 7; i++)
+                {
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[2];
+                    GameObject.Find("line4_0" + i + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[2];
+                }
+            }
+            Config.btn_bool("seezer", true);
+        }
+        
+    }
+
+    void OnMouseUp()
+    {
+        Cursor.visible = true;
+        if (ActionUpEvent != null)
+        {
+            ActionUpEvent();
+        }
+        gameObject.transform.position = GameManager.Instance.is_old_position;
+
+
+    }
+
+}

@@ -1,0 +1,101 @@
+using System.Collections;
+using System.Collections.Generic;
+using evsanor_namespace;
+using UnityEngine;
+using UnityEngine.UI;
+
+public class parts_combine : MonoBehaviour
+{
+    void Awake()
+    {
+        Config.scale_obj("kite_1", 1.548541f, 1.5218f, 0.5f);
+        Config._set_position("kite_1", -1.1101f,-0.1f);
+        Config._change_layer("line3_06", 19);
+        Config._change_layer("4_05", 14);
+
+    }
+    void Update()
+    {
+     
+    }
+    void Start()
+    {
+        DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.Bottom);
+    }
+    IEnumerator dryer_btn()
+    {
+        Config.btn_bool("dryer", false);
+        Config.sprite_renderer_bool("hand (7)", false);
+        Config.animation_bool("hand (7)", false);
+        Config.animation_bool("dryer", true);
+        Config.play_sound("dryerr", 1);
+        Config.action_particle("Steam", 1);
+        for (int i = 0; i < 29; i++)
+        {
+            Config.animation_bool("gle (" + i + ")", true);
+
+        }
+
+
+
+        yield return new WaitForSeconds(5.3f);
+        Config.animation_bool("dryer", false);
+        Config.action_particle("Steam", 0);
+        Config.play_sound("dryerr", 0);
+
+
+        yield return new WaitForSeconds(1f);
+       
+        Config.move_obj_y("dryer", 4.15f, 1f);
+        Config.action_particle("spiral", 1);
+
+
+
+        yield return new WaitForSeconds(0.5f);
+
+        yield return new WaitForSeconds(1f);
+
+        Config.move_obj_y("Scroll_Rect", 0.03900003f, 1f);
+       
+
+    }
+    public void smile_1()
+    {
+        GameObject.Find("smilee").GetComponent<SpriteRenderer>().sprite = GameObject.Find("Image").GetComponent<Image>().sprite;
+        Config.move_obj_x("next", 3.89f, 1f);
+    }
+    public void smile_2()
+    {
+        GameObject.Find("smilee").GetComponent<SpriteRenderer>().sprite = GameObject.Find("Image (1)").GetComponent<Image>().sprite;
+        Config.move_obj_x("next", 3.89f, 1f);
+    }
+    public void smile_3()
+    {
+        GameObject.Find("smilee").GetComponent<SpriteRenderer>().sprite = GameObject.Find("Image (2)").GetComponent<Image>().sprite;
+        Config.move_obj_x("next", 3.89f, 1f);
+    }
+    public void smile_4()
+    {
+        GameObject.Find("smilee").GetComponent<SpriteRenderer>().sprite = GameObject.Find("Image (3)").GetComponent<Image>().sprite;
+        Config.move_obj_x("next", 3.89f, 1f);
+    }
+    public void smile_5()
+    {
+        GameObject.Find("smilee").GetComponent<SpriteRenderer>().sprite = GameObject.Find("Image (4)").GetComponent<Image>().sprite;
+        Config.move_obj_x("next", 3.89f, 1f);
+    }
+    public void smile_6()
+    {
+        GameObject.Find("smilee").GetComponent<SpriteRenderer>().sprite = GameObject.Find("Image (5)").GetComponent<Image>().sprite;
+        Config.move_obj_x("next", 3.89f, 1f);
+    }
+  
+
+    void next()
+    {
+
+        Config.btn_bool("next", false);
+        LoadingScene.SceneNumber = 11;
+        Application.LoadLevel("LoadingScene");
+    }
+}
