@@ -11,7 +11,8 @@ public class cutting_scene : MonoBehaviour
 
     void Start()
     {
-        TeldetixAli.ShowAddBanner(TeldetixAli.TeldetixAdPostion.BottomLeft);
+        count = 1;
+        DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.BottomLeft);
     }
 
     // Update is called once per frame
