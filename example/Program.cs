@@ -125,7 +125,7 @@ public static class Program
     }
 
     // a plain object with the components that the scripts look up
-    static GameObject obj(string name, float x = 0, float y = 0, GameObject parent = null)
+    public static GameObject obj(string name, float x = 0, float y = 0, GameObject parent = null)
     {
         GameObject go = new GameObject(name);
         go.AddComponent<SpriteRenderer>();
@@ -154,7 +154,7 @@ public static class Program
         }
     }
 
-    static GameObject button(string name, GameObject target, string message, bool on = true, float x = 0)
+    public static GameObject button(string name, GameObject target, string message, bool on = true, float x = 0)
     {
         tk2dButton button = obj(name, x).AddComponent<tk2dButton>();
         button.targetObject = target;
@@ -164,7 +164,7 @@ public static class Program
     }
 
     // a piece that the user moves, its collider off until a script turns it on
-    static GameObject piece(string name, bool collider = false, float x = 0, float y = 0, GameObject parent = null)
+    public static GameObject piece(string name, bool collider = false, float x = 0, float y = 0, GameObject parent = null)
     {
         GameObject go = obj(name, x, y, parent);
         go.GetComponent<BoxCollider>().enabled = collider;
@@ -180,7 +180,7 @@ public static class Program
         return go;
     }
 
-    static void build(Scene scene, LoadSceneMode mode)
+    public static void build(Scene scene, LoadSceneMode mode)
     {
         built.RemoveAll(go => !go);
         Console.WriteLine("scene " + (scene.buildIndex >= 0 ? scene.buildIndex.ToString() : scene.name));

@@ -10,12 +10,7 @@ public class JobTests : Game
     [Fact]
     public void menu_play_goes_through_loading_to_the_selection_and_more_and_rate_us_open_the_store()
     {
-        GameObject menu = obj("GameObject");
-        menu.AddComponent<main_scene>();
-        objs("click (1)", "Hit_03");
-        button("paly-button", menu, "play_button");
-        button("more", menu, "more");
-        button("rate_us", menu, "rate_us");
+        scene(0);
         click("more");
         Assert.Equal("https://play.google.com/store/apps/developer?id=Example+Studio", Application.last_url);
         click("rate_us");
@@ -24,24 +19,24 @@ public class JobTests : Game
         Assert.False(button_on("paly-button"));
         Assert.True(playing("click (1)"));
         Host.Run(0.9f);
-        Assert.NotNull(find("paly-button"));
+        loaded(0);
         Host.Run(0.2f);
-        loads_through_loading(1);
+        loaded(1);
     }
 
     [Fact]
     public void loading_loads_the_scene_whose_index_scene_number_holds()
     {
         LoadingScene.SceneNumber = 6;
-        obj("GameObject").AddComponent<LoadingScene>();
+        SceneManager.LoadScene("LoadingScene");
         Host.Run(Host.step);
-        Assert.Equal(6, SceneManager.GetActiveScene().buildIndex);
+        loaded(6);
     }
 
     [Fact]
     public void selection_slides_the_kites_and_a_picked_kite_goes_to_the_bamboo_yard()
     {
-        selection();
+        scene(1);
         click("next_btn");
         Host.Run(0.6f);
         Assert.Equal(2.43f, at("kite1").x, 3);
@@ -54,34 +49,26 @@ public class JobTests : Game
         Assert.False(button_on("next_btn"));
         Assert.False(find("errow").GetComponent<Animator>().enabled);
         click("kite3");
-        Host.Run(Host.step);
+        Host.Run(0.1f);
         Assert.Equal(3, GameManager.Instance.kite_no);
-        loads_through_loading(2);
+        loaded(2);
     }
 
-    // the cutter, the eight bamboos with their tops, bottoms, leaves and logs, and the truck that comes for them
-    static Scenebambo bamboo_yard()
+    // the cutter dropped on each bamboo's bottom in turn: eight logs, and the truck comes for them
+    static void cut_logs()
     {
-        objs("truck moving (1)", "scenebhand", "scenebhand2", "scenebhand3", "crushing (1)", "truck", "w1", "w2");
-        Scenebambo cutter = piece("cutter", true, 0, 3).AddComponent<Scenebambo>();
         for (int i = 0; i < 8; i++)
         {
-            obj(i + "up", i - 4, 1).tag = "bamboup";
-            obj(i + "down", i - 4, -1).tag = "bambodown";
-            objs(i + "part", i + "part (1)");
-            cutter.listOfLeaf.Add(obj(i + "leaf"));
-            cutter.listofbam.Add(obj(i + "log"));
-            cutter.listOfLeaf[i].GetComponent<BoxCollider>().enabled = false;
-            cutter.listofbam[i].GetComponent<BoxCollider>().enabled = false;
+            drop("cutter", i + "down");
+            Host.Run(2.6f);
         }
-        Host.Run(Host.step);
-        return cutter;
+        Host.Run(2.1f);
     }
 
     [Fact]
     public void bamboo_yard_the_cutter_frees_a_leaf_and_eight_logs_and_the_truck_drives_in()
     {
-        bamboo_yard();
+        scene(2);
         drop("cutter", "3up");
         Assert.True(Drag.stop);
         Host.Run(2.2f);
@@ -89,14 +76,9 @@ public class JobTests : Game
         Assert.Equal(3f, at("cutter").y, 3);
         Assert.NotNull(find("cutter").GetComponent<Drag>());
         Assert.False(Drag.stop);
-        for (int i = 0; i < 8; i++)
-        {
-            drop("cutter", i + "down");
-            Host.Run(2.6f);
-            Assert.True(collider_on(i + "log"));
-            Assert.NotNull(find(i + "log").GetComponent<Drag>());
-        }
-        Host.Run(2.1f);
+        cut_logs();
+        Assert.True(collider_on("7log"));
+        Assert.NotNull(find("7log").GetComponent<Drag>());
         Assert.Equal(5.12f, at("truck").x, 3);
         Assert.False(collider_on("cutter"));
     }
@@ -104,20 +86,13 @@ public class JobTests : Game
     [Fact]
     public void truck_six_logs_stack_on_it_and_next_drives_it_to_the_factory()
     {
-        objs("cutter", "draging (1)", "scenebhand", "scenebhand3", "sparkle (1)", "Hit_03", "bigblast", "spiral", "truck moving (1)", "w1", "w2");
-        GameObject truck = obj("truck", 5.12f, -2);
-        truck.AddComponent<trucktrigger>();
-        button("next", truck, "nxtscene", true, 8);
-        for (int i = 0; i < 6; i++)
-        {
-            piece(i + "log", true, i - 4, -1).tag = "bam";
-        }
-        Host.Run(Host.step);
+        scene(2);
+        cut_logs();
         for (int i = 0; i < 6; i++)
         {
             drop(i + "log", "truck");
             Host.Run(1.1f);
-            Assert.Same(truck.transform, find(i + "log").transform.parent);
+            Assert.Same(find("truck").transform, find(i + "log").transform.parent);
         }
         Host.Run(2.1f);
         Assert.Equal(-0.263f + 0.5f, find("5log").transform.localPosition.y, 3);
@@ -127,14 +102,14 @@ public class JobTests : Game
         Host.Run(1.9f);
         Assert.True(at("truck").x > 8);
         Host.Run(0.2f);
-        loads_through_loading(3);
+        loaded(3);
     }
 
     [Fact]
     public void factory_crushes_three_bamboos_into_sticks_and_next_goes_to_the_cutting_of_the_kite()
     {
         GameManager.Instance.kite_no = 2;
-        factory();
+        scene(3);
         click("on_btn");
         Assert.True(playing("machine sound (1)"));
         Assert.True(collider_on("bamboo"));
@@ -153,16 +128,17 @@ public class JobTests : Game
         Assert.True(collider_on("bamboo (2)"));
         Assert.Equal(3.92f, at("next").x, 3);
         click("next");
-        Host.Run(Host.step);
-        loads_through_loading(5);
+        Host.Run(0.1f);
+        loaded(5);
     }
 
     [Fact]
     public void cutting_kite_1_paints_cuts_and_lays_four_pieces_on_the_kite_and_goes_to_its_assembly()
     {
-        cutting(1);
+        GameManager.Instance.kite_no = 1;
+        scene(4);
         click("triangle (0)");
-        Assert.Equal((Color)colours[5], sprite("1_03").color);
+        Assert.Equal(colour(5), sprite("1_03").color);
         Assert.True(button_on("seezer"));
         click("seezer");
         Host.Run(15.1f);
@@ -183,9 +159,11 @@ public class JobTests : Game
         Host.Run(2);
         Assert.True(sprite("4_05").enabled);
         Assert.Equal(13.39f, at("next").x, 3);
+        GameObject kite = find("kite_1");
         click("next");
         Host.Run(1.1f);
-        loads_through_loading(7);
+        loaded(7);
+        Assert.Same(kite, find("kite_1"));
         Assert.Equal("kite_1", find("4_05").transform.parent.name);
         Assert.Equal("kite_1", find("1_05").transform.parent.name);
     }
@@ -193,29 +171,33 @@ public class JobTests : Game
     [Fact]
     public void cutting_kite_2_lays_five_pieces_on_the_kite_and_goes_to_its_assembly()
     {
-        cutting(2);
+        GameManager.Instance.kite_no = 2;
+        scene(5);
         cut(0, "1_05");
         Assert.True(sprite("1_06").enabled);
         cut(1, "2_00");
         cut(2, "line3_05");
         cut(3, "4_00");
         click("triangle (4)");
-        Assert.Equal((Color)colours[1], sprite("line4_03").color);
+        Assert.Equal(colour(1), sprite("line4_03").color);
         click("seezer");
         Host.Run(20);
         drop("line4_05", "shape1");
         Host.Run(1);
         Assert.True(sprite("line4_06").enabled);
+        GameObject kite = find("kite_2");
         click("next");
         Host.Run(1.1f);
-        loads_through_loading(8);
+        loaded(8);
+        Assert.Same(kite, find("kite_2"));
         Assert.Equal("kite_2", find("2_05").transform.parent.name);
     }
 
     [Fact]
     public void cutting_kite_3_lays_six_pieces_the_last_with_the_cutting_machine_and_goes_to_its_assembly()
     {
-        cutting(3);
+        GameManager.Instance.kite_no = 3;
+        scene(6);
         cut(0, "1_05");
         cut(1, "2_00");
         cut(2, "line3_05");
@@ -229,16 +211,18 @@ public class JobTests : Game
         Assert.Equal(11.9f, at("line4_055").x, 3);
         drop("line4_055", "shape1");
         Assert.True(sprite("line4_066").enabled);
+        GameObject kite = find("kite_3");
         click("next");
         Host.Run(1.1f);
-        loads_through_loading(9);
+        loaded(9);
+        Assert.Same(kite, find("kite_3"));
         Assert.Equal("kite_3", find("line4_066").transform.parent.name);
     }
 
     [Fact]
     public void assembly_kite_1_places_the_kite_and_assembles_it_and_goes_to_the_last_scene()
     {
-        assembly(1, "line3_06", "4_05", "1_07", "1_05");
+        scene(7);
         Host.Run(0.5f);
         Assert.Equal(new Vector3(-1.11f, -0.1f, 0).ToString(), at("kite_1").ToString());
         Assert.Equal(1.5218f, find("kite_1").transform.localScale.y, 3);
@@ -251,7 +235,7 @@ public class JobTests : Game
     [Fact]
     public void assembly_kite_2_places_the_kite_and_assembles_it_and_goes_to_the_last_scene()
     {
-        assembly(2, "1_06", "line4_06", "4_05", "line3_06", "2_05");
+        scene(8);
         Host.Run(1);
         Assert.Equal(new Vector3(5.37f, -0.19f, 0).ToString(), at("kite_2").ToString());
         Assert.Equal(3.1717f, at("tray").x, 3);
@@ -262,7 +246,7 @@ public class JobTests : Game
     [Fact]
     public void assembly_kite_3_places_the_kite_and_assembles_it_and_goes_to_the_last_scene()
     {
-        assembly(3, "line4_06", "4_05", "line3_06", "2_05", "1_06", "line4_066");
+        scene(9);
         Host.Run(0.5f);
         Assert.Equal(new Vector3(0.46f, -1.64f, 0).ToString(), at("line4_06").ToString());
         assemble(21.1f);
@@ -273,30 +257,30 @@ public class JobTests : Game
     [Fact]
     public void last_scene_home_goes_back_to_the_menu()
     {
-        GameObject last = obj("GameObject");
-        last.AddComponent<last_scene>();
-        button("home", last, "home");
-        Host.Run(Host.step);
+        scene(11);
         click("home");
         Assert.False(button_on("home"));
-        Host.Run(Host.step);
-        loads_through_loading(0);
+        Host.Run(0.1f);
+        loaded(0);
     }
 
     [Fact]
     public void paper_machine_takes_raw_material_and_paper_and_moves_on_at_four_five_and_eight_pieces()
     {
-        GameObject machine = obj("machine");
+        GameObject machine = Program.obj("machine");
         machine.AddComponent<triggerFunction>();
-        objs("draging (1)", "draging (2)", "sparkle (1)", "Spiral_02.1.3 Portal", "Spiral_02.1.2 Fairydust", "effectsPartical 1", "s1hand", "s2hand",
-            "hand", "Steam", "w1", "w2", "w3", "w4", "w5", "truck moving (1)", "bg", "5", "6", "7", "8", "truck", "paper10", "paper11");
-        button("offbtn", machine, "off", false);
-        button("next", machine, "next", true, 8);
+        foreach (string name in new[] { "draging (1)", "draging (2)", "sparkle (1)", "Spiral_02.1.3 Portal", "Spiral_02.1.2 Fairydust", "effectsPartical 1",
+            "s1hand", "s2hand", "hand", "Steam", "w1", "w2", "w3", "w4", "w5", "truck moving (1)", "bg", "5", "6", "7", "8", "truck", "paper10" })
+        {
+            Program.obj(name);
+        }
+        Program.button("offbtn", machine, "off", false);
+        Program.button("next", machine, "next", true, 8);
         for (int i = 0; i < 8; i++)
         {
-            piece("raw " + i, true).tag = "raw";
+            Program.piece("raw " + i, true).tag = "raw";
         }
-        piece("paper", true).tag = "paper";
+        Program.piece("paper", true).tag = "paper";
         sprite("paper10").enabled = false;
         Host.Run(Host.step);
         for (int i = 0; i < 4; i++)
@@ -327,14 +311,15 @@ public class JobTests : Game
     [Fact]
     public void kite_frame_parts_snap_into_place_and_after_five_the_frame_takes_over()
     {
-        GameObject collide = obj("collide");
+        GameObject collide = Program.obj("collide");
         collide.GetComponent<BoxCollider>().enabled = false;
         collide.AddComponent<colliderhandle>();
-        objs("digging 1 (1)", "collideObject");
+        Program.obj("digging 1 (1)");
+        Program.obj("collideObject");
         find("collideObject").GetComponent<BoxCollider>().enabled = false;
         for (int i = 0; i < 5; i++)
         {
-            piece("kite" + i, true, 4, i);
+            Program.piece("kite" + i, true, 4, i);
         }
         Host.Run(0.6f);
         Assert.True(collider_on("collide"));
@@ -353,7 +338,7 @@ public class JobTests : Game
     [Fact]
     public void back_button_escape_loads_the_scene_it_names()
     {
-        obj("GameObject").AddComponent<BackButton>().goToScene = "menu";
+        Program.obj("GameObject").AddComponent<BackButton>().goToScene = "menu";
         Host.Run(Host.step);
         Assert.NotEqual("menu", SceneManager.GetActiveScene().name);
         Host.Press(KeyCode.Escape);

@@ -11,11 +11,11 @@ public class RuleTests : Game
     [Fact]
     public void config_helpers_act_on_the_right_component_of_the_named_object()
     {
-        GameObject target = obj("target");
+        GameObject target = Program.obj("target");
         target.transform.localPosition = new Vector3(1, 2, 3);
         target.AddComponent<tk2dButton>();
         target.AddComponent<Drag>();
-        obj("parent", 10, 0).transform.localScale = new Vector3(2, 2, 1);
+        Program.obj("parent", 10, 0).transform.localScale = new Vector3(2, 2, 1);
         Config.btn_bool("target", false);
         Assert.False(button_on("target"));
         Config.play_sound("target", 1);
@@ -57,7 +57,7 @@ public class RuleTests : Game
     [Fact]
     public void drag_follows_the_mouse_and_keeps_where_it_started_but_not_while_stopped()
     {
-        GameObject log = piece("log", true, 1, 1);
+        GameObject log = Program.piece("log", true, 1, 1);
         Host.Drag(log, new Vector3(4, -2, 0));
         Assert.Equal(new Vector3(4, -2, 0).ToString(), at("log").ToString());
         Assert.Equal(new Vector3(1, 1, 0).ToString(), GameManager.Instance.is_old_position.ToString());
@@ -71,15 +71,15 @@ public class RuleTests : Game
     public void the_cutting_scenes_kite_goes_on_across_a_load_only_when_loading_flag_is_set()
     {
         GameManager.Instance.kite_no = 2;
-        obj("kite_2");
-        SceneManager.LoadScene(8);
+        Program.obj("kite_2");
+        SceneManager.LoadScene(11);
         Assert.Null(find("kite_2"));
-        GameObject kite = obj("kite_2");
-        obj("2_05").transform.parent = kite.transform;
+        GameObject kite = Program.obj("kite_2");
+        Program.obj("2_05", 0, 0, kite);
         GameManager.Instance.loading_flag = true;
         Host.Run(Host.step);
         Assert.False(GameManager.Instance.loading_flag);
-        SceneManager.LoadScene(8);
+        SceneManager.LoadScene(11);
         Assert.Same(kite, find("kite_2"));
         Assert.Same(kite.transform, find("2_05").transform.parent);
         Assert.Equal(2, GameManager.Instance.kite_no);
@@ -91,7 +91,7 @@ public class RuleTests : Game
     [InlineData(3, "2_03", "1_03")]
     public void a_triangle_paints_the_pieces_of_the_current_stage(int kite, string painted, string left)
     {
-        cutting(kite);
+        scene(3 + kite);
         if (kite == 1)
         {
             cutting_scene.count = 2;
@@ -107,8 +107,8 @@ public class RuleTests : Game
         click("next 1");
         Host.Run(2.5f);
         click("triangle (4)");
-        Assert.Equal((Color)colours[1], sprite(painted).color);
-        Assert.NotEqual((Color)colours[1], sprite(left).color);
+        Assert.Equal(colour(1), sprite(painted).color);
+        Assert.NotEqual(colour(1), sprite(left).color);
         Assert.True(button_on("seezer"));
     }
 
@@ -116,15 +116,15 @@ public class RuleTests : Game
     public void a_second_kite_1_is_cut_from_its_first_stage_again()
     {
         cutting_scene.count = 5;
-        cutting(1);
+        scene(4);
         click("triangle (2)");
-        Assert.Equal((Color)colours[3], sprite("1_03").color);
+        Assert.Equal(colour(3), sprite("1_03").color);
     }
 
     [Fact]
     public void the_selection_stops_at_either_end()
     {
-        selection();
+        scene(1);
         click("pre_btn");
         Assert.Equal(0f, at("kite1").x, 3);
         click("next_btn");
@@ -149,25 +149,24 @@ public class RuleTests : Game
     [Theory]
     [InlineData(1, 4)]
     [InlineData(3, 6)]
-    public void the_factorys_next_goes_to_the_cutting_scene_of_the_chosen_kite(int kite, int scene)
+    public void the_factorys_next_goes_to_the_cutting_scene_of_the_chosen_kite(int kite, int cutting)
     {
         GameManager.Instance.kite_no = kite;
-        factory();
+        scene(3);
         click("next");
-        Host.Run(Host.step);
-        loads_through_loading(scene);
+        Host.Run(0.1f);
+        loaded(cutting);
     }
 
     [Fact]
     public void a_piece_dropped_before_its_collider_is_on_or_on_the_wrong_object_changes_nothing()
     {
-        factory();
+        scene(3);
         drop("bamboo", "sucker1");
         Host.Run(5.1f);
         Assert.Equal(0, GameManager.Instance.bamboo_no);
         Assert.True(sprite("bamboo").enabled);
-        Host.Reset();
-        assembly(1, "line3_06", "4_05");
+        scene(7);
         drop("Glue", "hh");
         Host.Run(1.1f);
         Assert.False(find("Glue").GetComponent<Animator>().enabled);
@@ -178,7 +177,7 @@ public class RuleTests : Game
     [Fact]
     public void a_button_that_its_script_has_disabled_does_nothing()
     {
-        cutting(1);
+        scene(4);
         click("seezer");
         Assert.Equal(1, cutting_scene.count);
         click("triangle (0)");
