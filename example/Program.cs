@@ -273,11 +273,11 @@ public static class Program
     };
 
     // one stage of the cutting: its pieces, the one the scissors free (dragged onto shape1) and the one shown on the kite
-    static void stage(string prefix, int first, int last, int freed, int shown, GameObject parent)
+    static void stage(Func<int, string> names, int first, int last, int freed, int shown, GameObject parent)
     {
         for (int i = first; i <= last; i++)
         {
-            string name = prefix + i;
+            string name = names(i);
             if (i == freed)
             {
                 piece(name, false, -8, 0, parent);
@@ -308,39 +308,24 @@ public static class Program
         }
         if (kite == 1)
         {
-            stage("1_0", 1, 7, 5, 7, null);
+            stage(i => "1_0" + i, 1, 7, 5, 7, null);
             GameObject.Find("1_06").GetComponent<BoxCollider>().enabled = false;
             GameObject.Find("1_06").AddComponent<Drag>();
         }
         else
         {
-            stage("1_0", 1, 6, 5, 6, null);
-            stage("2_0", 0, 5, 0, 5, parts[2]);
-            stage("line4_0", 1, 6, 5, 6, parts[3]);
+            stage(i => "1_0" + i, 1, 6, 5, 6, null);
+            stage(i => "2_0" + i, 0, 5, 0, 5, parts[2]);
+            stage(i => "line4_0" + i, 1, 6, 5, 6, parts[3]);
             obj("line2", 0, 0, parts[2]);
             obj("line4", 0, 0, parts[1]);
             obj("line5", 0, 0, parts[3]);
         }
-        stage("line3_0", 0, 6, 5, 6, parts[0]);
-        stage("4_0", 0, 5, 0, 5, parts[1]);
+        stage(i => "line3_0" + i, 0, 6, 5, 6, parts[0]);
+        stage(i => "4_0" + i, 0, 5, 0, 5, parts[1]);
         if (kite == 3)
         {
-            for (int i = 1; i <= 6; i++)
-            {
-                string name = "line4_0" + i + i;
-                if (i == 5)
-                {
-                    piece(name, false, -8, 0, parts[4]);
-                }
-                else if (i == 6)
-                {
-                    hidden(name, parts[4]);
-                }
-                else
-                {
-                    obj(name, 0, 0, parts[4]);
-                }
-            }
+            stage(i => "line4_0" + i + i, 1, 6, 5, 6, parts[4]);
             objs("cutting-machine", "hand (2)", "click (1)", "mm");
             button("on_m", scene, "on_m");
         }

@@ -152,11 +152,7 @@ public class JobTests : Game
         cut(1, "1_06");
         Assert.True(sprite("1_07").enabled);
         cut(2, "line3_05");
-        click("triangle (3)");
-        click("seezer");
-        Host.Run(20);
-        drop("4_00", "shape1");
-        Host.Run(2);
+        cut(3, "4_00");
         Assert.True(sprite("4_05").enabled);
         Assert.Equal(13.39f, at("next").x, 3);
         GameObject kite = find("kite_1");
@@ -178,12 +174,8 @@ public class JobTests : Game
         cut(1, "2_00");
         cut(2, "line3_05");
         cut(3, "4_00");
-        click("triangle (4)");
+        cut(4, "line4_05");
         Assert.Equal(colour(1), sprite("line4_03").color);
-        click("seezer");
-        Host.Run(20);
-        drop("line4_05", "shape1");
-        Host.Run(1);
         Assert.True(sprite("line4_06").enabled);
         GameObject kite = find("kite_2");
         click("next");
