@@ -8,8 +8,7 @@ namespace UnityEngine.SceneManagement
 {
     public enum LoadSceneMode
     {
-        Single,
-        Additive
+        Single
     }
 
     // a scene loaded by name has no build index here (-1), one loaded by build index no name
