@@ -100,6 +100,17 @@ public abstract class Game
         Host.Run(2.5f);
     }
 
+    // next takes the kite, and the piece laid on it, on into the kite's assembly scene
+    protected static void to_assembly(int kite, string piece)
+    {
+        GameObject kite_obj = find("kite_" + kite);
+        click("next");
+        Host.Run(1.1f);
+        loaded(6 + kite);
+        Assert.Same(kite_obj, find("kite_" + kite));
+        Assert.Equal("kite_" + kite, find(piece).transform.parent.name);
+    }
+
     // glue, sticks, the hole pin and its holes, thread, taps, the dryer and a smile
     protected static void assemble(float glue_seconds)
     {

@@ -155,12 +155,7 @@ public class JobTests : Game
         cut(3, "4_00");
         Assert.True(sprite("4_05").enabled);
         Assert.Equal(13.39f, at("next").x, 3);
-        GameObject kite = find("kite_1");
-        click("next");
-        Host.Run(1.1f);
-        loaded(7);
-        Assert.Same(kite, find("kite_1"));
-        Assert.Equal("kite_1", find("4_05").transform.parent.name);
+        to_assembly(1, "4_05");
         Assert.Equal("kite_1", find("1_05").transform.parent.name);
     }
 
@@ -177,12 +172,7 @@ public class JobTests : Game
         cut(4, "line4_05");
         Assert.Equal(colour(1), sprite("line4_03").color);
         Assert.True(sprite("line4_06").enabled);
-        GameObject kite = find("kite_2");
-        click("next");
-        Host.Run(1.1f);
-        loaded(8);
-        Assert.Same(kite, find("kite_2"));
-        Assert.Equal("kite_2", find("2_05").transform.parent.name);
+        to_assembly(2, "2_05");
     }
 
     [Fact]
@@ -203,12 +193,7 @@ public class JobTests : Game
         Assert.Equal(11.9f, at("line4_055").x, 3);
         drop("line4_055", "shape1");
         Assert.True(sprite("line4_066").enabled);
-        GameObject kite = find("kite_3");
-        click("next");
-        Host.Run(1.1f);
-        loaded(9);
-        Assert.Same(kite, find("kite_3"));
-        Assert.Equal("kite_3", find("line4_066").transform.parent.name);
+        to_assembly(3, "line4_066");
     }
 
     [Fact]
