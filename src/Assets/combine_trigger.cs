@@ -107,7 +107,7 @@ public class combine_trigger : MonoBehaviour
                 Config.animation_bool("tap (1)", false);
                 Config._destroy_drag("tap (1)");
                 Config.box_collider_bool("tap (1)", false);
-                Config.z_rotate("tap",45f,0.5f);
+                Config.z_rotate("tap (1)",45f,0.5f);
                 Config._set_position("tap (1)",-3.49f,1.32f);
                
                 yield return new WaitForSeconds(1f);

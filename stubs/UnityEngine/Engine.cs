@@ -16,7 +16,8 @@ namespace UnityEngine
 
         public static Vector3 mousePosition { get; internal set; }
 
-        public static bool GetKey(KeyCode key)
+        // a key is held for one frame only, the frame it goes down in
+        public static bool GetKeyDown(KeyCode key)
         {
             return held.Contains(key);
         }

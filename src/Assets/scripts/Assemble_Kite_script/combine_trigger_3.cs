@@ -89,7 +89,7 @@ public class combine_trigger_3 : MonoBehaviour
 				Config.animation_bool ("tap (1)", false);
 				Config._destroy_drag ("tap (1)");
 				Config.box_collider_bool ("tap (1)", false);
-				Config.z_rotate ("tap", 45, 0.5f);
+				Config.z_rotate ("tap (1)", 45, 0.5f);
 					Config._set_position ("tap (1)",-3.47f,0.56f);
 				yield return new WaitForSeconds (1f);
 				Config.move_obj_y ("dryer",1.1f,1);

@@ -12,7 +12,7 @@ public string goToScene;
 	// Update is called once per frame
 	void Update ()
 	{
-		if (Input.GetKey (KeyCode.Escape)) {
+		if (Input.GetKeyDown (KeyCode.Escape)) {
 			SceneManager.LoadSceneAsync(goToScene); //Change scene
 		}
 	}

@@ -406,7 +406,7 @@ public class cutting_scene : MonoBehaviour
                 evsanor_namespace.Config.play_sound("cc (1)", 1);
                 evsanor_namespace.Config.animation_bool("hand (1)", false);
                 evsanor_namespace.Config.sprite_renderer_bool("hand (1)", false);
-                evsanor_namespace.Config._destroy_drag("1_05");
+                evsanor_namespace.Config._destroy_drag("1_06");
 
                 evsanor_namespace.Config.sprite_renderer_bool("1_07", true);
                 evsanor_namespace.Config.sprite_renderer_bool("1_06", false);
