@@ -187,6 +187,8 @@ public class JobTests : Game
         cut(5, "line4_05");
         Host.Run(1);
         Assert.Equal(1.84f, at("cutting-machine").y, 3);
+        click("triangle (0)");
+        Assert.Equal(colour(5), sprite("line4_011").color);
         click("on_m");
         Assert.False(button_on("on_m"));
         Host.Run(9);
