@@ -318,6 +318,7 @@ public static class Program
             stage(i => "2_0" + i, 0, 5, 0, 5, parts[2]);
             stage(i => "line4_0" + i, 1, 6, 5, 6, parts[3]);
             obj("line2", 0, 0, parts[2]);
+            obj("line3", 0, 0, parts[0]);
             obj("line4", 0, 0, parts[1]);
             obj("line5", 0, 0, parts[3]);
         }

@@ -226,7 +226,7 @@ public class cutting_scene_3 : MonoBehaviour
             evsanor_namespace.Config.move_obj("line3_03", 0.38f, -9.88f, 1);
             evsanor_namespace.Config.move_obj("line3_04", 9.73f, -10.31f, 1);
             evsanor_namespace.Config.move_obj("seezer", -6.64f, -5.51f, 1);
-            evsanor_namespace.Config.move_obj_x("line1", -6.64f, 1);
+            evsanor_namespace.Config.move_obj_x("line3", -6.64f, 1);
             yield return new WaitForSeconds(1);
 
             evsanor_namespace.Config.move_obj_x("bg", -9.5f, 2);
