@@ -32,8 +32,8 @@ public class mouse_down : MonoBehaviour {
 
                 for (int i = 1; i < 6; i++)
                 {
-                    GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[5];
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[5];
+                    GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[5];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[5];
                 }
             }
             else if (cutting_scene.count == 2)
@@ -43,8 +43,8 @@ public class mouse_down : MonoBehaviour {
                 {
                     if (i != 5)
                     {
-                        GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[5];
-                        GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[5];
+                        GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[5];
+                        GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[5];
                     }
 
                 }
@@ -53,15 +53,15 @@ public class mouse_down : MonoBehaviour {
             {
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[5];
-                    GameObject.Find("line3_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[5];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[5];
+                    GameObject.Find("line3_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[5];
                 }
             }else if (cutting_scene.count == 4)
             {
                 for (int i = 0; i < 6; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[5];
-                    GameObject.Find("4_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[5];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[5];
+                    GameObject.Find("4_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[5];
                 }
             }
             evsanor_namespace.Config.btn_bool("seezer", true);
@@ -72,8 +72,8 @@ public class mouse_down : MonoBehaviour {
             {
                 for (int i = 1; i < 6; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[4];
-                    GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[4];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[4];
+                    GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[4];
                 }
             }
             else if (cutting_scene.count == 2)
@@ -83,8 +83,8 @@ public class mouse_down : MonoBehaviour {
                 {
                     if (i != 5)
                     {
-                        GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[4];
-                        GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[4];
+                        GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[4];
+                        GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[4];
                     }
 
                 }
@@ -93,15 +93,15 @@ public class mouse_down : MonoBehaviour {
             {
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[4];
-                    GameObject.Find("line3_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[4];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[4];
+                    GameObject.Find("line3_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[4];
                 }
             }else if (cutting_scene.count == 4)
             {
                 for (int i = 0; i < 6; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[4];
-                    GameObject.Find("4_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[4];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[4];
+                    GameObject.Find("4_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[4];
                 }
             }
             evsanor_namespace.Config.animation_bool("hand", true);
@@ -116,8 +116,8 @@ public class mouse_down : MonoBehaviour {
                 evsanor_namespace.Config.sprite_renderer_bool("hand", true);
                 for (int i = 1; i < 6; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[3];
-                    GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[3];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[3];
+                    GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[3];
                 }
                 
             }
@@ -128,8 +128,8 @@ public class mouse_down : MonoBehaviour {
                 {
                     if (i != 5)
                     {
-                        GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[3];
-                        GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[3];
+                        GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[3];
+                        GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[3];
                     }
 
                 }
@@ -138,15 +138,15 @@ public class mouse_down : MonoBehaviour {
             {
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[3];
-                    GameObject.Find("line3_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[3];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[3];
+                    GameObject.Find("line3_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[3];
                 }
             }else if (cutting_scene.count == 4)
             {
                 for (int i = 0; i < 6; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[3];
-                    GameObject.Find("4_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[3];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[3];
+                    GameObject.Find("4_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[3];
                 }
             }
             evsanor_namespace.Config.btn_bool("seezer", true);
@@ -159,8 +159,8 @@ public class mouse_down : MonoBehaviour {
                 evsanor_namespace.Config.sprite_renderer_bool("hand", true);
                 for (int i = 1; i < 6; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[0];
-                    GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[0];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[0];
+                    GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[0];
                 }
                 
             }
@@ -171,8 +171,8 @@ public class mouse_down : MonoBehaviour {
                 {
                     if (i != 5)
                     {
-                        GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[0];
-                        GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[0];
+                        GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[0];
+                        GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[0];
                     }
 
                 }
@@ -181,15 +181,15 @@ public class mouse_down : MonoBehaviour {
             {
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[0];
-                    GameObject.Find("line3_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[0];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[0];
+                    GameObject.Find("line3_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[0];
                 }
             }else if (cutting_scene.count == 4)
             {
                 for (int i = 0; i < 6; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[0];
-                    GameObject.Find("4_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[0];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[0];
+                    GameObject.Find("4_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[0];
                 }
             }
             evsanor_namespace.Config.btn_bool("seezer", true);
@@ -202,8 +202,8 @@ public class mouse_down : MonoBehaviour {
                 evsanor_namespace.Config.sprite_renderer_bool("hand", true);
                 for (int i = 1; i < 6; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[1];
-                    GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[1];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[1];
+                    GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[1];
                 }
                 
             }
@@ -214,8 +214,8 @@ public class mouse_down : MonoBehaviour {
                 {
                     if (i != 5)
                     {
-                        GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[1];
-                        GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[1];
+                        GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[1];
+                        GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[1];
                     }
                 }
             }
@@ -223,15 +223,15 @@ public class mouse_down : MonoBehaviour {
             {
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[1];
-                    GameObject.Find("line3_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[1];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[1];
+                    GameObject.Find("line3_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[1];
                 }
             }else if (cutting_scene.count == 4)
             {
                 for (int i = 0; i < 6; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[1];
-                    GameObject.Find("4_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[1];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[1];
+                    GameObject.Find("4_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[1];
                 }
             }
             evsanor_namespace.Config.btn_bool("seezer", true);
@@ -245,8 +245,8 @@ public class mouse_down : MonoBehaviour {
 
                 for (int i = 1; i < 6; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[2];
-                    GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[2];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[2];
+                    GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[2];
                 }
             }
             else if (cutting_scene.count == 2)
@@ -255,8 +255,8 @@ public class mouse_down : MonoBehaviour {
                 {
                     if (i != 5)
                     {
-                        GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[2];
-                        GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[2];
+                        GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[2];
+                        GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[2];
                     }
 
                 }
@@ -265,15 +265,15 @@ public class mouse_down : MonoBehaviour {
             {
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[2];
-                    GameObject.Find("line3_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[2];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[2];
+                    GameObject.Find("line3_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[2];
                 }
             }else if (cutting_scene.count == 4)
             {
                 for (int i = 0; i < 6; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[2];
-                    GameObject.Find("4_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[2];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[2];
+                    GameObject.Find("4_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene>().color_code[2];
                 }
             }
             evsanor_namespace.Config.btn_bool("seezer", true);

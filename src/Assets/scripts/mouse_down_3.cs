@@ -33,8 +33,8 @@ public class mouse_down_3 : MonoBehaviour
                 Config.sprite_renderer_bool("hand", true);
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
+                    GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
                 }
 
             }
@@ -42,29 +42,29 @@ public class mouse_down_3 : MonoBehaviour
             {
                 for (int i = 0; i < 6; i++)
                 {
-                    GameObject.Find("2_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
+                    GameObject.Find("2_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
                 }
             }
             else if (cutting_scene_3.count == 3)
             {
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
-                    GameObject.Find("line3_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
+                    GameObject.Find("line3_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
                 }
             }
             else if (cutting_scene_3.count == 4)
             {
                 for (int i = 0; i < 6; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
-                    GameObject.Find("4_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
+                    GameObject.Find("4_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
                 }
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
-                    GameObject.Find("line4_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
+                    GameObject.Find("line4_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
                 }
 
             }
@@ -72,8 +72,8 @@ public class mouse_down_3 : MonoBehaviour
             {
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
-                    GameObject.Find("line4_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
+                    GameObject.Find("line4_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
                 }
 
             }
@@ -81,8 +81,8 @@ public class mouse_down_3 : MonoBehaviour
             {
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
-                    GameObject.Find("line4_0" + i + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
+                    GameObject.Find("line4_0" + i + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[5];
                 }
             }
             Config.btn_bool("seezer", true);
@@ -95,8 +95,8 @@ public class mouse_down_3 : MonoBehaviour
 
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[4];
-                    GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[4];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[4];
+                    GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[4];
                 }
 
             }
@@ -104,24 +104,24 @@ public class mouse_down_3 : MonoBehaviour
             {
                 for (int i = 0; i < 6; i++)
                 {
-                    GameObject.Find("2_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[4];
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[4];
+                    GameObject.Find("2_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[4];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[4];
                 }
             }
             else if (cutting_scene_3.count == 3)
             {
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[4];
-                    GameObject.Find("line3_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[4];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[4];
+                    GameObject.Find("line3_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[4];
                 }
             }
             else if (cutting_scene_3.count == 4)
             {
                 for (int i = 0; i < 6; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[4];
-                    GameObject.Find("4_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[4];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[4];
+                    GameObject.Find("4_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[4];
                 }
 
             }
@@ -129,8 +129,8 @@ public class mouse_down_3 : MonoBehaviour
             {
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[4];
-                    GameObject.Find("line4_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[4];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[4];
+                    GameObject.Find("line4_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[4];
                 }
 
             }
@@ -138,8 +138,8 @@ public class mouse_down_3 : MonoBehaviour
             {
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[4];
-                    GameObject.Find("line4_0" + i + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[4];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[4];
+                    GameObject.Find("line4_0" + i + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[4];
                 }
             }
             Config.animation_bool("hand", true);
@@ -157,8 +157,8 @@ public class mouse_down_3 : MonoBehaviour
                 Config.sprite_renderer_bool("hand", true);
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[3];
-                    GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[3];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[3];
+                    GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[3];
                 }
 
             }
@@ -166,16 +166,16 @@ public class mouse_down_3 : MonoBehaviour
             {
                 for (int i = 0; i < 6; i++)
                 {
-                    GameObject.Find("2_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[3];
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[3];
+                    GameObject.Find("2_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[3];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[3];
                 }
             }
             else if (cutting_scene_3.count == 3)
             {
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[3];
-                    GameObject.Find("line3_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[3];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[3];
+                    GameObject.Find("line3_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[3];
                 }
 
             }
@@ -183,8 +183,8 @@ public class mouse_down_3 : MonoBehaviour
             {
                 for (int i = 0; i < 6; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[3];
-                    GameObject.Find("4_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[3];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[3];
+                    GameObject.Find("4_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[3];
                 }
 
             }
@@ -192,16 +192,16 @@ public class mouse_down_3 : MonoBehaviour
             {
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[3];
-                    GameObject.Find("line4_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[3];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[3];
+                    GameObject.Find("line4_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[3];
                 }
             }
             else if (cutting_scene_3.count == 6)
             {
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[3];
-                    GameObject.Find("line4_0" + i + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[3];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[3];
+                    GameObject.Find("line4_0" + i + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[3];
                 }
             }
 
@@ -217,8 +217,8 @@ public class mouse_down_3 : MonoBehaviour
                 Config.sprite_renderer_bool("hand", true);
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[0];
-                    GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[0];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[0];
+                    GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[0];
                 }
 
             }
@@ -226,24 +226,24 @@ public class mouse_down_3 : MonoBehaviour
             {
                 for (int i = 0; i < 6; i++)
                 {
-                    GameObject.Find("2_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[0];
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[0];
+                    GameObject.Find("2_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[0];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[0];
                 }
             }
             else if (cutting_scene_3.count == 3)
             {
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[0];
-                    GameObject.Find("line3_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[0];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[0];
+                    GameObject.Find("line3_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[0];
                 }
             }
             else if (cutting_scene_3.count == 4)
             {
                 for (int i = 0; i < 6; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[0];
-                    GameObject.Find("4_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[0];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[0];
+                    GameObject.Find("4_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[0];
                 }
 
             }
@@ -251,8 +251,8 @@ public class mouse_down_3 : MonoBehaviour
             {
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[0];
-                    GameObject.Find("line4_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[0];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[0];
+                    GameObject.Find("line4_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[0];
                 }
 
             }
@@ -260,8 +260,8 @@ public class mouse_down_3 : MonoBehaviour
             {
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[0];
-                    GameObject.Find("line4_0" + i + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[0];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[0];
+                    GameObject.Find("line4_0" + i + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[0];
                 }
             }
             Config.btn_bool("seezer", true);
@@ -276,8 +276,8 @@ public class mouse_down_3 : MonoBehaviour
                 Config.sprite_renderer_bool("hand", true);
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[1];
-                    GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[1];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[1];
+                    GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[1];
                 }
 
             }
@@ -285,40 +285,40 @@ public class mouse_down_3 : MonoBehaviour
             {
                 for (int i = 0; i < 6; i++)
                 {
-                    GameObject.Find("2_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[1];
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[1];
+                    GameObject.Find("2_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[1];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[1];
                 }
             }
             else if (cutting_scene_3.count == 3)
             {
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[1];
-                    GameObject.Find("line3_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[1];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[1];
+                    GameObject.Find("line3_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[1];
                 }
             }
             else if (cutting_scene_3.count == 4)
             {
                 for (int i = 0; i < 6; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[1];
-                    GameObject.Find("4_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[1];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[1];
+                    GameObject.Find("4_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[1];
                 }
             }
             else if (cutting_scene_3.count == 5)
             {
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[1];
-                    GameObject.Find("line4_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[1];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[1];
+                    GameObject.Find("line4_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[1];
                 }
             }
             else if (cutting_scene_3.count == 6)
             {
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[1];
-                    GameObject.Find("line4_0" + i + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[1];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[1];
+                    GameObject.Find("line4_0" + i + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[1];
                 }
             }
             Config.btn_bool("seezer", true);
@@ -333,8 +333,8 @@ public class mouse_down_3 : MonoBehaviour
                 Config.sprite_renderer_bool("hand", true);
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[2];
-                    GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[2];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[2];
+                    GameObject.Find("1_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[2];
                 }
 
             }
@@ -342,16 +342,16 @@ public class mouse_down_3 : MonoBehaviour
             {
                 for (int i = 0; i < 6; i++)
                 {
-                    GameObject.Find("2_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[2];
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[2];
+                    GameObject.Find("2_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[2];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[2];
                 }
             }
             else if (cutting_scene_3.count == 3)
             {
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[2];
-                    GameObject.Find("line3_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[2];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[2];
+                    GameObject.Find("line3_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[2];
                 }
 
             }
@@ -359,8 +359,8 @@ public class mouse_down_3 : MonoBehaviour
             {
                 for (int i = 0; i < 6; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[2];
-                    GameObject.Find("4_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[2];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[2];
+                    GameObject.Find("4_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[2];
                 }
 
             }
@@ -368,8 +368,8 @@ public class mouse_down_3 : MonoBehaviour
             {
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[2];
-                    GameObject.Find("line4_0" + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[2];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[2];
+                    GameObject.Find("line4_0" + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[2];
                 }
 
             }
@@ -377,8 +377,8 @@ public class mouse_down_3 : MonoBehaviour
             {
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[2];
-                    GameObject.Find("line4_0" + i + i).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[2];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[2];
+                    GameObject.Find("line4_0" + i + i).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_3>().color_code[2];
                 }
             }
             Config.btn_bool("seezer", true);

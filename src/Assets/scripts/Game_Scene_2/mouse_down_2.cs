@@ -33,32 +33,32 @@ public class mouse_down_2 : MonoBehaviour
                 evsanor_namespace.Config.sprite_renderer_bool("hand", true);
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("1_0" + i.ToString()).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[5];
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[5];
+                    GameObject.Find("1_0" + i.ToString()).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[5];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[5];
                 }
             }
             else if (cutting_scene_2.count == 2)
             {
                 for (int i = 0; i < 6; i++)
                 {
-                    GameObject.Find("2_0" + i.ToString()).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[5];
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[5];
+                    GameObject.Find("2_0" + i.ToString()).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[5];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[5];
                 }
             }
             else if (cutting_scene_2.count == 3)
             {
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[5];
-                    GameObject.Find("line3_0" + i.ToString()).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[5];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[5];
+                    GameObject.Find("line3_0" + i.ToString()).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[5];
                 }
             }
             else if (cutting_scene_2.count == 4)
             {
                 for (int i = 0; i < 6; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[5];
-                    GameObject.Find("4_0" + i.ToString()).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[5];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[5];
+                    GameObject.Find("4_0" + i.ToString()).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[5];
 
                 }
             }
@@ -66,8 +66,8 @@ public class mouse_down_2 : MonoBehaviour
             {
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[5];
-                    GameObject.Find("line4_0" + i.ToString()).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[5];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[5];
+                    GameObject.Find("line4_0" + i.ToString()).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[5];
                 }
             }
             evsanor_namespace.Config.btn_bool("seezer", true);
@@ -80,32 +80,32 @@ public class mouse_down_2 : MonoBehaviour
             {
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[4];
-                    GameObject.Find("1_0" + i.ToString()).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[4];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[4];
+                    GameObject.Find("1_0" + i.ToString()).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[4];
                 }
             }
             else if (cutting_scene_2.count == 2)
             {
                 for (int i = 0; i < 6; i++)
                 {
-                    GameObject.Find("2_0" + i.ToString()).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[4];
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[4];
+                    GameObject.Find("2_0" + i.ToString()).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[4];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[4];
                 }
             }
             else if (cutting_scene_2.count == 3)
             {
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[4];
-                    GameObject.Find("line3_0" + i.ToString()).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[4];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[4];
+                    GameObject.Find("line3_0" + i.ToString()).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[4];
                 }
             }
             else if (cutting_scene_2.count == 4)
             {
                 for (int i = 0; i < 6; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[4];
-                    GameObject.Find("4_0" + i.ToString()).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[4];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[4];
+                    GameObject.Find("4_0" + i.ToString()).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[4];
 
                 }
             }
@@ -113,8 +113,8 @@ public class mouse_down_2 : MonoBehaviour
             {
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[4];
-                    GameObject.Find("line4_0" + i.ToString()).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[4];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[4];
+                    GameObject.Find("line4_0" + i.ToString()).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[4];
                 }
             }
             evsanor_namespace.Config.animation_bool("hand", true);
@@ -131,32 +131,32 @@ public class mouse_down_2 : MonoBehaviour
                 evsanor_namespace.Config.sprite_renderer_bool("hand", true);
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[3];
-                    GameObject.Find("1_0" + i.ToString()).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[3];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[3];
+                    GameObject.Find("1_0" + i.ToString()).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[3];
                 }
             }
             else if (cutting_scene_2.count == 2)
             {
                 for (int i = 0; i < 6; i++)
                 {
-                    GameObject.Find("2_0" + i.ToString()).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[3];
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[3];
+                    GameObject.Find("2_0" + i.ToString()).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[3];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[3];
                 }
             }
             else if (cutting_scene_2.count == 3)
             {
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[3];
-                    GameObject.Find("line3_0" + i.ToString()).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[3];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[3];
+                    GameObject.Find("line3_0" + i.ToString()).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[3];
                 }
             }
             else if (cutting_scene_2.count == 4)
             {
                 for (int i = 0; i < 6; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[3];
-                    GameObject.Find("4_0" + i.ToString()).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[3];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[3];
+                    GameObject.Find("4_0" + i.ToString()).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[3];
 
                 }
             }
@@ -164,8 +164,8 @@ public class mouse_down_2 : MonoBehaviour
             {
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[3];
-                    GameObject.Find("line4_0" + i.ToString()).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[3];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[3];
+                    GameObject.Find("line4_0" + i.ToString()).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[3];
                 }
             }
             evsanor_namespace.Config.btn_bool("seezer", true);
@@ -179,32 +179,32 @@ public class mouse_down_2 : MonoBehaviour
                 evsanor_namespace.Config.sprite_renderer_bool("hand", true);
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[0];
-                    GameObject.Find("1_0" + i.ToString()).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[0];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[0];
+                    GameObject.Find("1_0" + i.ToString()).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[0];
                 }
             }
             else if (cutting_scene_2.count == 2)
             {
                 for (int i = 0; i < 6; i++)
                 {
-                    GameObject.Find("2_0" + i.ToString()).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[0];
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[0];
+                    GameObject.Find("2_0" + i.ToString()).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[0];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[0];
                 }
             }
             else if (cutting_scene_2.count == 3)
             {
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[0];
-                    GameObject.Find("line3_0" + i.ToString()).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[0];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[0];
+                    GameObject.Find("line3_0" + i.ToString()).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[0];
                 }
             }
             else if (cutting_scene_2.count == 4)
             {
                 for (int i = 0; i < 6; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[0];
-                    GameObject.Find("4_0" + i.ToString()).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[0];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[0];
+                    GameObject.Find("4_0" + i.ToString()).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[0];
 
                 }
             }
@@ -212,8 +212,8 @@ public class mouse_down_2 : MonoBehaviour
             {
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[0];
-                    GameObject.Find("line4_0" + i.ToString()).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[0];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[0];
+                    GameObject.Find("line4_0" + i.ToString()).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[0];
                 }
             }
             evsanor_namespace.Config.btn_bool("seezer", true);
@@ -226,32 +226,32 @@ public class mouse_down_2 : MonoBehaviour
                 evsanor_namespace.Config.sprite_renderer_bool("hand", true);
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[1];
-                    GameObject.Find("1_0" + i.ToString()).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[1];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[1];
+                    GameObject.Find("1_0" + i.ToString()).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[1];
                 }
             }
             else if (cutting_scene_2.count == 2)
             {
                 for (int i = 0; i < 6; i++)
                 {
-                    GameObject.Find("2_0" + i.ToString()).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[1];
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[1];
+                    GameObject.Find("2_0" + i.ToString()).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[1];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[1];
                 }
             }
             else if (cutting_scene_2.count == 3)
             {
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[1];
-                    GameObject.Find("line3_0" + i.ToString()).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[1];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[1];
+                    GameObject.Find("line3_0" + i.ToString()).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[1];
                 }
             }
             else if (cutting_scene_2.count == 4)
             {
                 for (int i = 0; i < 6; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[1];
-                    GameObject.Find("4_0" + i.ToString()).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[1];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[1];
+                    GameObject.Find("4_0" + i.ToString()).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[1];
 
                 }
             }
@@ -259,8 +259,8 @@ public class mouse_down_2 : MonoBehaviour
             {
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[1];
-                    GameObject.Find("line4_0" + i.ToString()).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[1];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[1];
+                    GameObject.Find("line4_0" + i.ToString()).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[1];
 
                 }
             }
@@ -274,32 +274,32 @@ public class mouse_down_2 : MonoBehaviour
                 evsanor_namespace.Config.sprite_renderer_bool("hand", true);
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[2];
-                    GameObject.Find("1_0" + i.ToString()).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[2];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[2];
+                    GameObject.Find("1_0" + i.ToString()).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[2];
                 }
             }
             else if (cutting_scene_2.count == 2)
             {
                 for (int i = 0; i < 6; i++)
                 {
-                    GameObject.Find("2_0" + i.ToString()).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[2];
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[2];
+                    GameObject.Find("2_0" + i.ToString()).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[2];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[2];
                 }
             }
             else if (cutting_scene_2.count == 3)
             {
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[2];
-                    GameObject.Find("line3_0" + i.ToString()).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[2];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[2];
+                    GameObject.Find("line3_0" + i.ToString()).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[2];
                 }
             }
             else if (cutting_scene_2.count == 4)
             {
                 for (int i = 0; i < 6; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[2];
-                    GameObject.Find("4_0" + i.ToString()).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[2];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[2];
+                    GameObject.Find("4_0" + i.ToString()).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[2];
 
                 }
             }
@@ -307,8 +307,8 @@ public class mouse_down_2 : MonoBehaviour
             {
                 for (int i = 1; i < 7; i++)
                 {
-                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[2];
-                    GameObject.Find("line4_0" + i.ToString()).GetComponent<SpriteRenderer>().color = (Color)GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[2];
+                    GameObject.Find("02").GetComponent<ParticleSystem>().startColor = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[2];
+                    GameObject.Find("line4_0" + i.ToString()).GetComponent<SpriteRenderer>().color = GameObject.Find("GameObject").GetComponent<cutting_scene_2>().color_code[2];
                 }
             }
             evsanor_namespace.Config.btn_bool("seezer", true);
