@@ -8,9 +8,9 @@ public class bamboo_trigger : MonoBehaviour
     {
 
 
-        if (transform.gameObject.transform.name == "sucker1")
+        if (transform.name == "sucker1")
         {
-            if (col.gameObject.transform.gameObject.name == "bamboo")
+            if (col.gameObject.name == "bamboo")
             {
                 evsanor_namespace.Config.play_sound("crushing (1)", 1);
                 evsanor_namespace.Config.play_sound("Clik_1 (1)", 1);
@@ -39,7 +39,7 @@ public class bamboo_trigger : MonoBehaviour
                     "hand (1)", true);
                 GameManager.Instance.bamboo_no = 1;
             }
-            if (col.gameObject.transform.gameObject.name == "bamboo (1)")
+            if (col.gameObject.name == "bamboo (1)")
             {
                 {
                     evsanor_namespace.Config.animation_bool("hand", false);
@@ -69,7 +69,7 @@ public class bamboo_trigger : MonoBehaviour
                     evsanor_namespace.Config.sprite_renderer_bool("hand (1)", true);
                 }
             }
-            if (col.gameObject.transform.gameObject.name == "bamboo (2)")
+            if (col.gameObject.name == "bamboo (2)")
             {
                 {
                     evsanor_namespace.Config.animation_bool("hand", false);

@@ -8,9 +8,9 @@ public class combine_trigger_2 : MonoBehaviour
 
     IEnumerator OnTriggerEnter(Collider col)
     {
-        if (transform.gameObject.transform.name == "kite1")
+        if (transform.name == "kite1")
         {
-            if (col.gameObject.transform.gameObject.name == "Glue")
+            if (col.gameObject.name == "Glue")
             {
                 Config.action_particle("Hit_03", 1);
                 Config.play_sound("Clik_1 (1)", 1);
@@ -32,7 +32,7 @@ public class combine_trigger_2 : MonoBehaviour
                 Config.sprite_renderer_bool("hand (3)", true);
 
             }
-            if (col.gameObject.transform.gameObject.name == "down-stick")
+            if (col.gameObject.name == "down-stick")
             {
                 Config.action_particle("Hit_03", 1);
                 Config.play_sound("Clik_1 (1)", 1);
@@ -45,7 +45,7 @@ public class combine_trigger_2 : MonoBehaviour
                 Config.animation_bool("hand (4)", true);
 
             }
-            if (col.gameObject.transform.gameObject.name == "upper-stick")
+            if (col.gameObject.name == "upper-stick")
             {
                 Config.action_particle("Hit_03", 1);
                 Config.play_sound("Clik_1 (1)", 1);
@@ -62,19 +62,19 @@ public class combine_trigger_2 : MonoBehaviour
                 Config.box_collider_bool("hole-pin", true);
 
             }
-            if (col.gameObject.transform.gameObject.name == "hole-pin")
+            if (col.gameObject.name == "hole-pin")
             {
                 Config.action_particle("Hit_03", 1);
                 Config.play_sound("Clik_1 (1)", 1);
-                col.gameObject.transform.gameObject.GetComponent<Animator>().enabled = true;
+                col.gameObject.GetComponent<Animator>().enabled = true;
                
                 Config._destroy_drag("hole-pin");
             }
-            if (col.gameObject.transform.gameObject.name == "thread")
+            if (col.gameObject.name == "thread")
             {
                 Config.action_particle("Hit_03", 1);
                 Config.play_sound("Clik_1 (1)", 1);
-                col.gameObject.transform.gameObject.GetComponent<SpriteRenderer>().enabled = false;
+                col.gameObject.GetComponent<SpriteRenderer>().enabled = false;
                 Config.sprite_renderer_bool("thread (1)", true);
                 Config.sprite_renderer_bool("hand (2)", false);
                 Config._destroy_drag("thread");
@@ -85,7 +85,7 @@ public class combine_trigger_2 : MonoBehaviour
                 Config.animation_bool("tap",true);
 
             }
-            if (col.gameObject.transform.gameObject.name == "tap")
+            if (col.gameObject.name == "tap")
             {
 
                 Config.action_particle("Hit_03", 1);
@@ -100,7 +100,7 @@ public class combine_trigger_2 : MonoBehaviour
                 Config.box_collider_bool("tap (1)", true);
 
             }
-            if (col.gameObject.transform.gameObject.name == "tap (1)")
+            if (col.gameObject.name == "tap (1)")
             {
 
                 Config.action_particle("Hit_03", 1);
@@ -119,28 +119,28 @@ public class combine_trigger_2 : MonoBehaviour
 
             }
         }
-        if (transform.gameObject.transform.name == "gg" && col.gameObject.tag == "glue_dot")
+        if (transform.name == "gg" && col.gameObject.tag == "glue_dot")
         {
-			col.gameObject.transform.gameObject.GetComponent<SpriteRenderer>().enabled = true;
+			col.gameObject.GetComponent<SpriteRenderer>().enabled = true;
         }
-if (transform.gameObject.transform.name == "hh")
+if (transform.name == "hh")
 {
          
-            if (col.gameObject.transform.gameObject.name == "kite-hole")
+            if (col.gameObject.name == "kite-hole")
             {
-                col.gameObject.transform.gameObject.GetComponent<BoxCollider>().enabled = false;
-                col.gameObject.transform.gameObject.GetComponent<SpriteRenderer>().enabled = true;
+                col.gameObject.GetComponent<BoxCollider>().enabled = false;
+                col.gameObject.GetComponent<SpriteRenderer>().enabled = true;
             }
-            if (col.gameObject.transform.gameObject.name == "kite-hole (1)")
+            if (col.gameObject.name == "kite-hole (1)")
             {
-                col.gameObject.transform.gameObject.GetComponent<BoxCollider>().enabled = false;
-                col.gameObject.transform.gameObject.GetComponent<SpriteRenderer>().enabled = true;
+                col.gameObject.GetComponent<BoxCollider>().enabled = false;
+                col.gameObject.GetComponent<SpriteRenderer>().enabled = true;
             }
-            if (col.gameObject.transform.gameObject.name == "kite-hole (2)")
+            if (col.gameObject.name == "kite-hole (2)")
             {
                 Config.sprite_renderer_bool("hand (2)", false);
-                col.gameObject.transform.gameObject.GetComponent<BoxCollider>().enabled = false;
-                col.gameObject.transform.gameObject.GetComponent<SpriteRenderer>().enabled = true;
+                col.gameObject.GetComponent<BoxCollider>().enabled = false;
+                col.gameObject.GetComponent<SpriteRenderer>().enabled = true;
                 Config.animation_bool("hole-pin", false);
                 yield return new WaitForSeconds(0.5f);
                 Config.action_particle("Hit_03", 1);
@@ -150,10 +150,10 @@ if (transform.gameObject.transform.name == "hh")
                 Config.animation_bool("hand (6)", true);
                 Config.sprite_renderer_bool("hand (6)", true);
             }
-            if (col.gameObject.transform.gameObject.name == "kite-hole (3)")
+            if (col.gameObject.name == "kite-hole (3)")
             {
-                col.gameObject.transform.gameObject.GetComponent<BoxCollider>().enabled = false;
-                col.gameObject.transform.gameObject.GetComponent<SpriteRenderer>().enabled = true;
+                col.gameObject.GetComponent<BoxCollider>().enabled = false;
+                col.gameObject.GetComponent<SpriteRenderer>().enabled = true;
             }
            
 

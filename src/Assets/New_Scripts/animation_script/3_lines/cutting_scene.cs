@@ -377,7 +377,7 @@ public class cutting_scene : MonoBehaviour
 
     IEnumerator OnTriggerEnter(Collider col)
     {
-        if (transform.gameObject.transform.name == "shape1")
+        if (transform.name == "shape1")
         {
             if (col.gameObject.name == "1_05")
             {
