@@ -1,4 +1,3 @@
-using RenroToFramework;
 using System.Collections;
 using UnityEngine;
 
