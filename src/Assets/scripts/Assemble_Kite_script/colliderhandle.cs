@@ -2,17 +2,17 @@ using UnityEngine;
 
 public class colliderhandle : MonoBehaviour
 {
-    bool flag2;
-    int num;
+    bool collide_on;
+    int kites_placed;
     void Start()
     {
         Invoke("wait_mom", 0.5f);
     }
     public void wait_mom()
     {
-        if (!flag2)
+        if (!collide_on)
         {
-            flag2 = true;
+            collide_on = true;
             Debug.Log("i m in box collider start");
             GameObject.Find("collide").GetComponent<BoxCollider>().enabled = true;
         }
@@ -20,9 +20,9 @@ public class colliderhandle : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (num == 5)
+        if (kites_placed == 5)
         {
-            num += 1;
+            kites_placed += 1;
             Invoke("wait_sec3", 2f);
         }
     }
@@ -44,31 +44,31 @@ public class colliderhandle : MonoBehaviour
             {
                 Destroy(other.gameObject.GetComponent<Drag>());
                 iTween.MoveTo(GameObject.Find("kite0"), iTween.Hash("x", -0.4f, "y", 2.42f, "islocal", true, "time", 0.5f, "easetype", iTween.EaseType.linear));
-                num += 1;
+                kites_placed += 1;
             }
             if (other.gameObject.transform.name == "kite1")
             {
                 Destroy(other.gameObject.GetComponent<Drag>());
                 iTween.MoveTo(GameObject.Find("kite1"), iTween.Hash("x", -1.75f, "y", 0.56f, "islocal", true, "time", 0.5f, "easetype", iTween.EaseType.linear));
-                num += 1;
+                kites_placed += 1;
             }
             if (other.gameObject.transform.name == "kite2")
             {
                 Destroy(other.gameObject.GetComponent<Drag>());
                 iTween.MoveTo(GameObject.Find("kite2"), iTween.Hash("x", 0.94f, "y", 0.55f, "islocal", true, "time", 0.5f, "easetype", iTween.EaseType.linear));
-                num += 1;
+                kites_placed += 1;
             }
             if (other.gameObject.transform.name == "kite3")
             {
                 Destroy(other.gameObject.GetComponent<Drag>());
                 iTween.MoveTo(GameObject.Find("kite3"), iTween.Hash("x", -1.51f, "y", -1.34f, "islocal", true, "time", 0.5f, "easetype", iTween.EaseType.linear));
-                num += 1;
+                kites_placed += 1;
             }
             if (other.gameObject.transform.name == "kite4")
             {
                 Destroy(other.gameObject.GetComponent<Drag>());
                 iTween.MoveTo(GameObject.Find("kite4"), iTween.Hash("x", 0.78f, "y", -1.36f, "islocal", true, "time", 0.5f, "easetype", iTween.EaseType.linear));
-                num += 1;
+                kites_placed += 1;
             }
         }
     }
